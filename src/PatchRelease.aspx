@@ -1,0 +1,1 @@
+<%@ Page Language="C#" MasterPageFile="~/Site.master" CodeFile="PatchRelease.aspx.cs" Inherits="PatchRelease" %>
