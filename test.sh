@@ -19,6 +19,7 @@ done
 
 out=$(curl -s -o /dev/null -w '%{http_code} %header{location}' $url/PatchRelease.aspx)
 check "visitor is sent to sign in" "${out%% *} ${out##*/}" "302 ExecutiveLogin.aspx"
+check "visitor is not shown the page" "$(curl -s $url/PatchRelease.aspx | grep -c hdfUserName)" 0
 check "all four values, decoded" "$(fields --data-urlencode 'ExecutiveUserName=Ann Lee, R&D' -d ExecutiveUserID=42 \
     -d TokenRights=PR%2CRL -d AppMode=Live)" "hdfUserName=Ann Lee, R&amp;D|hdfExecutive_id=42|TokenRights=PR,RL|hdfAppMode=Live"
 check "no AppMode leaves its field empty" "$(fields -d ExecutiveUserName=Ann -d ExecutiveUserID=42 -d TokenRights=PR)" \

@@ -52,9 +52,8 @@ public partial class PatchRelease : System.Web.UI.Page
                 }
                 else
                 {
-                    // Passing false skips Response.End, so the page lifecycle continues after the
-                    // redirect is queued and no ThreadAbortException is raised.
-                    HttpContext.Current.Response.Redirect("ExecutiveLogin.aspx", false);
+                    // Ends the response here, so the page is not rendered to a visitor who is not signed in.
+                    HttpContext.Current.Response.Redirect("ExecutiveLogin.aspx");
                 }
               
              
